@@ -30,7 +30,7 @@ public class IikoSinkTests : ILog
     [InlineData(LogEventLevel.Verbose, "Warn")]
     [InlineData(LogEventLevel.Debug, "Warn")]
     [InlineData(LogEventLevel.Error, "Error")]
-    [InlineData(LogEventLevel.Fatal, "Warn")]
+    [InlineData(LogEventLevel.Fatal, "Error")]
     public void EachLevelReachesItsHostLevel(LogEventLevel level, string hostLevel)
     {
         new LoggerConfiguration().MinimumLevel.Verbose().WriteTo.IikoSink().CreateLogger().Write(level, "Event");
@@ -38,10 +38,12 @@ public class IikoSinkTests : ILog
         Assert.Equal(new[] { hostLevel + " Event" }, _entries);
     }
 
-    [Fact]
-    public void ErrorHandsOnItsException()
+    [Theory]
+    [InlineData(LogEventLevel.Error)]
+    [InlineData(LogEventLevel.Fatal)]
+    public void ErrorHandsOnItsException(LogEventLevel level)
     {
-        new LoggerConfiguration().WriteTo.IikoSink().CreateLogger().Error(new InvalidOperationException("offline"), "Failed");
+        new LoggerConfiguration().WriteTo.IikoSink().CreateLogger().Write(level, new InvalidOperationException("offline"), "Failed");
 
         Assert.Equal(new[] { "Error Failed | offline" }, _entries);
     }

@@ -21,13 +21,13 @@ namespace Plugin.Extension.LogEventSinks
 
             // The exception-carrying error must be checked before the plain error branch, or its
             // exception would be dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if(logEvent.Level == LogEventLevel.Error)
+            if(logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
                 return;
@@ -39,7 +39,7 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every level not matched above, including Verbose, Debug and Fatal, ends up as a
+            // Every level not matched above, including Verbose and Debug, ends up as a
             // warning here.
             PluginContext.Log.Warn(message);
         }
